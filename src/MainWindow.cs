@@ -221,6 +221,10 @@ namespace EMLConverterWizard
             
             this.InitializeComponent();
 
+            // The registration check sets the window title and, for an unregistered copy, hides
+            // the two Notes buttons.
+            NotesProgarmPath();
+
             // The additional-messages box is filled with RTF from resources before the first step
             // is drawn, although step 1 hides it.
             rtbAdditionalMessages.Rtf = Helper.GetResourceString(C.c197);
@@ -228,6 +232,40 @@ namespace EMLConverterWizard
             // This sets up the UI for step 1, because iState starts at 1.
             setUIStep(iState);
             
+        }
+
+        private void btnNext_Click(object sender, EventArgs e)
+        {
+            if (iState < 4)
+                iState++;
+            setUIStep(iState);
+        }
+
+        private void btnBack_Click(object sender, EventArgs e)
+        {
+            if (iState > 1)
+                iState--;
+            setUIStep(iState);
+        }
+
+        /// <summary>
+        /// Shows or hides the individual filter controls that step 4 hides at first.
+        /// </summary>
+        private void chkApplyFilter_CheckedChanged(object sender, EventArgs e)
+        {
+            bool blShow = chkApplyFilter.Checked;
+            chkDate.Visible = blShow;
+            chkFromAddress.Visible = blShow;
+            chkZeroByteDocuments.Visible = blShow;
+            chkOnlyAddID.Visible = blShow;
+            this.lblMessage.Visible = blShow;
+            this.dtpToDate.Visible = blShow;
+            this.dtpFromDate.Visible = blShow;
+            lblFrom.Visible = blShow;
+            txtFrom.Visible = blShow;
+            txtTo.Visible = blShow;
+            txtSubject.Visible = blShow;
+            this.pnlDateFilter.Visible = blShow;
         }
 
         public IEWSClient Client
@@ -339,6 +377,23 @@ namespace EMLConverterWizard
             }
 
             return szDataNew;
+        }
+
+        private delegate void MyControlDelegate(int iState);
+
+        /// <summary>
+        /// Fills cbSaveType with the output formats that the storage types above write and selects
+        /// the first. The list is filled once, so the user's choice stays when step 4 is entered
+        /// again.
+        /// </summary>
+        private bool LoadSaveOptions()
+        {
+            if (cbSaveType.Items.Count == 0)
+            {
+                cbSaveType.Items.AddRange(new object[] { "PST", "MSG", "EML", "MBOX", "PDF" });
+                cbSaveType.SelectedIndex = 0;
+            }
+            return true;
         }
 
         /// <summary>

@@ -1,0 +1,3 @@
+// Stand-in for Chilkat, which is not served. MainWindow.cs names the namespace and uses none of
+// its types.
+namespace Chilkat { }
