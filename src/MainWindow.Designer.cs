@@ -25,7 +25,7 @@ namespace EMLConverterWizard
             this.btnSelectSource = new System.Windows.Forms.Button();
             this.pnlPstFilters = new System.Windows.Forms.GroupBox();
             this.tvExchangeFolderTree = new System.Windows.Forms.TreeView();
-            this.pnlincddf = new System.Windows.Forms.Panel();
+            this.pnlSaveOptions = new System.Windows.Forms.Panel();
             this.cbSaveType = new System.Windows.Forms.ComboBox();
             this.chkApplyFilter = new System.Windows.Forms.CheckBox();
             this.chkDate = new System.Windows.Forms.CheckBox();
@@ -48,7 +48,7 @@ namespace EMLConverterWizard
             this.tpMain.SuspendLayout();
             this.pnlEmailCredentials.SuspendLayout();
             this.pnlPstFilters.SuspendLayout();
-            this.pnlincddf.SuspendLayout();
+            this.pnlSaveOptions.SuspendLayout();
             this.pnlDateFilter.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -87,7 +87,7 @@ namespace EMLConverterWizard
             this.pnlEmailCredentials.Controls.Add(this.btnSelectSource);
             this.pnlEmailCredentials.Controls.Add(this.pnlPstFilters);
             this.pnlEmailCredentials.Controls.Add(this.tvExchangeFolderTree);
-            this.pnlEmailCredentials.Controls.Add(this.pnlincddf);
+            this.pnlEmailCredentials.Controls.Add(this.pnlSaveOptions);
             this.pnlEmailCredentials.Location = new System.Drawing.Point(6, 6);
             this.pnlEmailCredentials.Name = "pnlEmailCredentials";
             this.pnlEmailCredentials.Size = new System.Drawing.Size(556, 312);
@@ -166,23 +166,23 @@ namespace EMLConverterWizard
             this.tvExchangeFolderTree.Name = "tvExchangeFolderTree";
             this.tvExchangeFolderTree.Size = new System.Drawing.Size(536, 290);
             // 
-            // pnlincddf
+            // pnlSaveOptions
             // 
-            this.pnlincddf.Controls.Add(this.cbSaveType);
-            this.pnlincddf.Controls.Add(this.chkApplyFilter);
-            this.pnlincddf.Controls.Add(this.chkDate);
-            this.pnlincddf.Controls.Add(this.pnlDateFilter);
-            this.pnlincddf.Controls.Add(this.chkFromAddress);
-            this.pnlincddf.Controls.Add(this.lblFrom);
-            this.pnlincddf.Controls.Add(this.txtFrom);
-            this.pnlincddf.Controls.Add(this.txtTo);
-            this.pnlincddf.Controls.Add(this.txtSubject);
-            this.pnlincddf.Controls.Add(this.chkZeroByteDocuments);
-            this.pnlincddf.Controls.Add(this.chkOnlyAddID);
-            this.pnlincddf.Controls.Add(this.lblMessage);
-            this.pnlincddf.Location = new System.Drawing.Point(0, 0);
-            this.pnlincddf.Name = "pnlincddf";
-            this.pnlincddf.Size = new System.Drawing.Size(556, 312);
+            this.pnlSaveOptions.Controls.Add(this.cbSaveType);
+            this.pnlSaveOptions.Controls.Add(this.chkApplyFilter);
+            this.pnlSaveOptions.Controls.Add(this.chkDate);
+            this.pnlSaveOptions.Controls.Add(this.pnlDateFilter);
+            this.pnlSaveOptions.Controls.Add(this.chkFromAddress);
+            this.pnlSaveOptions.Controls.Add(this.lblFrom);
+            this.pnlSaveOptions.Controls.Add(this.txtFrom);
+            this.pnlSaveOptions.Controls.Add(this.txtTo);
+            this.pnlSaveOptions.Controls.Add(this.txtSubject);
+            this.pnlSaveOptions.Controls.Add(this.chkZeroByteDocuments);
+            this.pnlSaveOptions.Controls.Add(this.chkOnlyAddID);
+            this.pnlSaveOptions.Controls.Add(this.lblMessage);
+            this.pnlSaveOptions.Location = new System.Drawing.Point(0, 0);
+            this.pnlSaveOptions.Name = "pnlSaveOptions";
+            this.pnlSaveOptions.Size = new System.Drawing.Size(556, 312);
             // 
             // cbSaveType
             // 
@@ -320,7 +320,7 @@ namespace EMLConverterWizard
             this.ClientSize = new System.Drawing.Size(600, 412);
             this.Name = "MainWindow";
             this.pnlDateFilter.ResumeLayout(false);
-            this.pnlincddf.ResumeLayout(false);
+            this.pnlSaveOptions.ResumeLayout(false);
             this.pnlPstFilters.ResumeLayout(false);
             this.pnlEmailCredentials.ResumeLayout(false);
             this.tpMain.ResumeLayout(false);

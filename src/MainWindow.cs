@@ -153,7 +153,7 @@ namespace EMLConverterWizard
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.ComponentModel.BackgroundWorker bgwConvert;
-        private System.Windows.Forms.Panel pnlincddf;
+        private System.Windows.Forms.Panel pnlSaveOptions;
         private System.Windows.Forms.ComboBox cbSaveType;
         private System.Windows.Forms.Label lblSaveType;
         private System.Windows.Forms.Label lblDestination;
@@ -442,7 +442,7 @@ namespace EMLConverterWizard
                         
                         rtbAdditionalMessages.Visible = false;
                         tvExchangeFolderTree.Visible = false;
-                        pnlincddf.Visible = false;
+                        pnlSaveOptions.Visible = false;
                         pnlPstFilters.Visible = false;
                         btnSelectSource.Visible = false;
                         lblWhichNotesDB.Visible = false;
@@ -485,7 +485,7 @@ namespace EMLConverterWizard
 
                         rtbAdditionalMessages.Visible = false;
                         tvExchangeFolderTree.Visible = false;
-                        pnlincddf.Visible = false;
+                        pnlSaveOptions.Visible = false;
                         pnlPstFilters.Visible = false;
                         btnSelectSource.Visible = false;
                         lblWhichNotesDB.Visible = false;
@@ -526,7 +526,7 @@ namespace EMLConverterWizard
                         pnlEmailCredentials.Visible = true;
                         rtbAdditionalMessages.Visible = false;
                         lblSelectSource.Visible = false;
-                        pnlincddf.Visible = false;
+                        pnlSaveOptions.Visible = false;
                         lblFinalSelectedPath.Visible = false;
                         txtPath.Visible = false;
                         lblPROD.Visible = false;
@@ -558,7 +558,7 @@ namespace EMLConverterWizard
                         tcMainTab.TabPages[0].Text = Helper.GetResourceString(C.c651);
 
 
-                        pnlincddf.Visible = true;
+                        pnlSaveOptions.Visible = true;
                         tvExchangeFolderTree.Visible = false;
 
                         btnNext.Text = Helper.GetResourceString(C.c632);

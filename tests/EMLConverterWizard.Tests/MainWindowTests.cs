@@ -44,7 +44,7 @@ namespace EMLConverterWizard.Tests
             Assert.Equal(blEditable, Get<TextBox>(window, "txtPath").Enabled);
             Assert.Equal(blEditable, Get<TextBox>(window, "txtPROD").Enabled);
             Assert.False(Get<TreeView>(window, "tvExchangeFolderTree").Visible);
-            Assert.False(Get<Panel>(window, "pnlincddf").Visible);
+            Assert.False(Get<Panel>(window, "pnlSaveOptions").Visible);
         }
 
         [Fact]
