@@ -409,11 +409,9 @@ namespace EMLConverterWizard
                 // back onto the UI thread before any control is touched.
                 if (tcMainTab.InvokeRequired)
                 {
-                    MyControlDelegate act = new MyControlDelegate(setUIStep);
-                    object[] args = { iState };
                     // Invoke blocks the calling thread until the UI thread has finished the
-                    // update. Its return value is not used.
-                    object message = this.Invoke(act, args);
+                    // update.
+                    this.Invoke(new MyControlDelegate(setUIStep), iState);
                 }
                 else
                 {
@@ -566,7 +564,7 @@ namespace EMLConverterWizard
                         // The save options are loaded each time step 4 is entered, before the
                         // filter controls are shown. Its result is ignored, and an exception here
                         // skips the rest of this branch because of the outer catch.
-                        bool blResult = LoadSaveOptions();
+                        LoadSaveOptions();
 
                         // Only the apply-filter checkbox is shown at first. The individual filter
                         // controls stay hidden until that checkbox is used.
